@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 public class IntegerInApps : MonoBehaviour
 {
@@ -20,7 +19,7 @@ public class IntegerInApps : MonoBehaviour
     }
     void Start()
     {
-
+        GoogleIAB.purchaseSucceededEvent += purchaseSucessEvent;
     }
     public void purchaseSucessEvent(GooglePurchase purchase)
     {

@@ -138,7 +138,7 @@ public class Levelcomplete : MonoBehaviour {
 
         // The level score is added to the running total on every completion, so replaying a level
         // adds its points again.
-        PlayerPrefs.SetInt(GameEnums.Score, PlayerPrefs.GetInt(GameEnums.Score) + levelscore);
+        PlayerPrefs.SetInt(gameEnum.Score, PlayerPrefs.GetInt(gameEnum.Score) + levelscore);
         // The unlock count only moves upward. Replaying an earlier level cannot lower how far the
         // player has progressed.
         if (unlocklevel > PlayerPrefs.GetInt(gameEnum.LevelsUnlocked))
@@ -184,16 +184,15 @@ public class Levelcomplete : MonoBehaviour {
 	private void showRating(){
 	// Math.Abs makes a negative timer value rate the same as its positive size.
 	_totalSecs = Math.Abs(JControlledCar.timeseconds);
-	_totalSecs = 200;
 		
-		// Both bounds in these checks are strict comparisons, so a value of exactly 150 or exactly
-		// 250 falls through to the last branch.
+		// A value of exactly 150 starts the 2-star band; exactly 250 falls through to the last
+		// branch.
 		if (_totalSecs<150)
 		{
 			draw3Stars = true;
 			levelscore = 5000;
 		}
-		else if (_totalSecs>150 && _totalSecs<250)
+		else if (_totalSecs>=150 && _totalSecs<250)
 		{
 			draw2Stars = true;
 			levelscore = 3000;

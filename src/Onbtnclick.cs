@@ -41,15 +41,15 @@ public class Onbtnclick : MonoBehaviour {
 				break;
 
 			case "leftarrow":
-				Selectlevel.obj.leftMove();
+				world1.obj.leftMove();
 				break;
 			
 			case "rightarrow":
-				Selectlevel.obj.rightMove();
+				world1.obj.rightMove();
 				break;
 			
 			case "retrybtn":
-				levelfail.obj.retryfun();
+				newTryagainPage.obj.retryfun();
 				break;
 	
 			

@@ -25,26 +25,25 @@ public class Store : MonoBehaviour {
     }
 
     /// <summary>
-    /// Writes truck unlock flags under GameEnums keys; the picker reads gameEnum keys, so these
-    /// must be the same strings for a purchase to take effect there.
+    /// Writes truck unlock flags under the gameEnum keys that the picker reads.
     /// </summary>
     public void unlockTrucks()
     {
         
-        PlayerPrefs.SetString(GameEnums.Truck2unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck3unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck4unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck5unlocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck2UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck3UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck4UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck5UnLocked, "true");
     }
 
     public void unlockLevelsTrucks()
     {
         // 15 passes every picker threshold (above 3, 5 and 7), so all level-gated trucks open as
         // well.
-        PlayerPrefs.SetInt(GameEnums.TotalUnlockedLevs, 15);
-        PlayerPrefs.SetString(GameEnums.Truck2unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck3unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck4unlocked, "true");
-        PlayerPrefs.SetString(GameEnums.Truck5unlocked, "true");
+        PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 15);
+        PlayerPrefs.SetString(gameEnum.Truck2UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck3UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck4UnLocked, "true");
+        PlayerPrefs.SetString(gameEnum.Truck5UnLocked, "true");
     }
 }

@@ -157,7 +157,7 @@ public class newGameWinScript : MonoBehaviour {
 		
 		// A missing Score key reads as 0, so the first completion starts the total from this
 		// level's points.
-		PlayerPrefs.SetInt(GameEnums.Score,PlayerPrefs.GetInt(GameEnums.Score)+levelscore);
+		PlayerPrefs.SetInt(gameEnum.Score,PlayerPrefs.GetInt(gameEnum.Score)+levelscore);
 
         // The unlock count is only ever raised. Replaying level 3 with 7 levels unlocked computes
         // 4 and leaves 7 in place.
@@ -184,7 +184,7 @@ public class newGameWinScript : MonoBehaviour {
 			draw3Stars=true;
 			levelscore=5000;
 		}
-		else if(_totalSecs>150 && _totalSecs<250)
+		else if(_totalSecs>=150 && _totalSecs<250)
 		{
 			draw2Stars=true;
 			levelscore=3000;

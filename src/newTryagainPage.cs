@@ -11,9 +11,12 @@ public class newTryagainPage : MonoBehaviour {
 	GUITexture newTryagainMGamesBtn;
 	GUITexture newTryagainAgainBoard;
 	public string levelName;
+	// Onbtnclick's retrybtn retries through this.
+	public static newTryagainPage obj;
 	
 	// Use this for initialization
 	void Start () {
+		obj = this;
 		// Saved at start so retry reloads the same scene the failure happened in.
 		levelName = Application.loadedLevelName;
 		
@@ -82,25 +85,7 @@ public class newTryagainPage : MonoBehaviour {
 
 		if(newTryagainBtn.GetScreenRect().Contains(position) && JControlledCar.isTryagainShowing)
 		{	
-			JControlledCar.mee.resetvar_lvlfail();
-			JControlledCar.started = false;
-			// Application.LoadLevel finishes at the end of the frame, so the lines below still run
-			// in this frame.
-			Application.LoadLevel(levelName);
-			// Time scale and audio volume are restored here. The retried level then runs at normal
-			// speed, with sound matching the mute setting.
-			Time.timeScale = 1;
-			
-			if(mute.mute1==false)
-			{
-				AudioListener.volume=1;
-			}
-			else if(mute.mute1==true)
-			{
-				AudioListener.volume=0;
-			}
-			JControlledCar.mee.tryAgainBg.gameObject.SetActive(false);
-			JControlledCar.isTryagainShowing = false;
+			retryfun();
 		}
 		
 		if(newTryagainHomeBtn.GetScreenRect().Contains(position) && JControlledCar.isTryagainShowing)
@@ -119,5 +104,28 @@ public class newTryagainPage : MonoBehaviour {
 			JControlledCar.mee.tryAgainBg.gameObject.SetActive(false);
 		}
 
+	}
+
+	public void retryfun()
+	{
+		JControlledCar.mee.resetvar_lvlfail();
+		JControlledCar.started = false;
+		// Application.LoadLevel finishes at the end of the frame, so the lines below still run
+		// in this frame.
+		Application.LoadLevel(levelName);
+		// Time scale and audio volume are restored here. The retried level then runs at normal
+		// speed, with sound matching the mute setting.
+		Time.timeScale = 1;
+		
+		if(mute.mute1==false)
+		{
+			AudioListener.volume=1;
+		}
+		else if(mute.mute1==true)
+		{
+			AudioListener.volume=0;
+		}
+		JControlledCar.mee.tryAgainBg.gameObject.SetActive(false);
+		JControlledCar.isTryagainShowing = false;
 	}
 }

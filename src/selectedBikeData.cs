@@ -257,7 +257,7 @@ public class selectedBikeData : MonoBehaviour {
             // Scene names are built as "LEVEL" plus the number, e.g. nextlevel 4 gives "LEVEL4",
             // which must exist in build settings.
             Application.LoadLevel("LEVEL" + Levelcomplete.nextlevel);
-            cameFromLevelCompeter = false;
+            Levelcomplete.cameFromLevelCompeter = false;
 
         }
         else

@@ -41,8 +41,11 @@ public class world1 : MonoBehaviour {
 	
 	
 	int nextlevel;
+	// Onbtnclick's leftarrow and rightarrow page through this.
+	public static world1 obj;
 	void Start () {
 		
+		obj = this;
 		_level4pos  = new Vector3(0.09f,0.1f,1);
 		 _level5pos  = new Vector3(0.504f,0.09f,1);
 		
@@ -435,9 +438,18 @@ public class world1 : MonoBehaviour {
 	 if (mgames.GetScreenRect().Contains(position))  {
         loadGame("TruckSelection");
 	 }
+	 if (rightarrow.GetScreenRect().Contains(position))  {
+		rightMove();
+	 }
+	 if (leftarrow.GetScreenRect().Contains(position))  {
+		leftMove();
+	 }
+	
+		
+	}
 	 // The right arrow shows the second page: levels 4 and 5 with their locks. It hides the first
 	 // page and the right arrow itself so that only the left arrow can return.
-	 if (rightarrow.GetScreenRect().Contains(position))  {
+	public void rightMove() {
         
 		 level1.gameObject.SetActive(false);
 		 level2.gameObject.SetActive(false);
@@ -452,10 +464,10 @@ public class world1 : MonoBehaviour {
 		lock5.gameObject.SetActive(true);
 		
 		
-	 }
+	}
 	 // This mirrors the right arrow and restores the first page of levels 1 to 3 with locks 2 and
 	 // 3. Only levels 1 to 5 and their locks are toggled here.
-	 if (leftarrow.GetScreenRect().Contains(position))  {
+	public void leftMove() {
         
 		 level1.gameObject.SetActive(true);
 		 level2.gameObject.SetActive(true);
@@ -469,9 +481,6 @@ public class world1 : MonoBehaviour {
 		leftarrow.gameObject.SetActive(false);
 		rightarrow.gameObject.SetActive(true);
 		
-		
-	 }
-	
 		
 	}
 	 /// <summary>
