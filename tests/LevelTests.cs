@@ -81,12 +81,6 @@ public class LevelTests
 		return pedals;
 	}
 
-	static Vector2 Middle(GUITexture image)
-	{
-		Rect r = image.GetScreenRect();
-		return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
-	}
-
 	[Fact]
 	public void ThePedalsKeysAndGearSetTheDrivingFlags()
 	{
@@ -96,7 +90,7 @@ public class LevelTests
 		Host.Frame(0.1f);
 		Assert.Equal(new Rect(0, 0, 106, 106), pedals.GDrivee.pixelInset);
 
-		Host.Touch(Middle(pedals.GDrivee), Middle(pedals.Ggear));
+		Host.Touch(Scene.Middle(pedals.GDrivee), Scene.Middle(pedals.Ggear));
 		Host.Frame(0.1f);
 		Assert.True(multitouch1.accelG && multitouch1.gearG);
 		Host.Touch();
@@ -104,7 +98,7 @@ public class LevelTests
 		Assert.False(multitouch1.accelG);
 		Assert.True(multitouch1.gearG);
 
-		Vector2 brake = Middle(pedals.Gbrake);
+		Vector2 brake = Scene.Middle(pedals.Gbrake);
 		Host.Press(brake.x, brake.y);
 		Host.Frame(0.1f);
 		Assert.True(multitouch1.deAccelG);

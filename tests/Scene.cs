@@ -32,11 +32,17 @@ static class Scene
 		return image;
 	}
 
+	public static Vector2 Middle(GUITexture image)
+	{
+		Rect r = image.GetScreenRect();
+		return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
 	/// <summary>A press and release in the middle of an image, a frame each.</summary>
 	public static void Click(GUITexture image)
 	{
-		Rect r = image.GetScreenRect();
-		Host.Press(r.x + r.width / 2, r.y + r.height / 2);
+		Vector2 middle = Middle(image);
+		Host.Press(middle.x, middle.y);
 		Host.Frame(0.1f);
 		Host.Release();
 		Host.Frame(0.1f);
