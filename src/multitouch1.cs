@@ -34,8 +34,9 @@ public class multitouch1 : MonoBehaviour
 			deAccelG=true;
 			print ("deaccelaration");
 		}
-		// Toggles once per frame for each pointer over the button, not once per press.
-		if (Ggear.GetScreenRect().Contains (position))
+		// Toggles once per press: for the first pointer over the button, and only when no pointer
+		// was over it in the frame before.
+		if (Ggear.GetScreenRect().Contains (position) && BTouchCount++==0 && Released)
 		{
 			if(gearG==false)
 			{
@@ -104,6 +105,9 @@ public class multitouch1 : MonoBehaviour
 		// them, so releasing stops acceleration and braking.
 		accelG=false;
 		deAccelG=false;
+		// Released tells MovementControl whether the gear button was free in the frame before.
+		Released=BTouchCount==0;
+		BTouchCount=0;
 
 		Input.multiTouchEnabled = true;
 		for (var i = 0; i < Input.touchCount; i++) {

@@ -369,8 +369,9 @@ public class world1 : MonoBehaviour {
        Application.LoadLevel("Menu");
      }
 	
-    // Level 1 has no unlock check, so it can always be opened.
-    if (level1.GetScreenRect().Contains(position)) {
+    // Level 1 has no unlock check, so it can always be opened. Levels 1 to 5 answer only while
+    // their page shows.
+    if (level1.GetScreenRect().Contains(position) && level1.gameObject.activeInHierarchy) {
 			loadGame("level1");
 			// loadGame does not return from this method, so the level number is still stored after
 			// the scene load is requested.
@@ -380,22 +381,22 @@ public class world1 : MonoBehaviour {
 	
 	// A level opens only when the saved unlocked count is at least its number. Otherwise the tap
 	// is ignored.
-	if (level2.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=2) {
+	if (level2.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=2 && level2.gameObject.activeInHierarchy) {
        loadGame("level2");
 	   JControlledCar.currentlevel = 2;
 	}
 	
-	 if (level3.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=3) {
+	 if (level3.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=3 && level3.gameObject.activeInHierarchy) {
         loadGame("level3");
 		JControlledCar.currentlevel =3;
      }
 	
-	 if (level4.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=4) {
+	 if (level4.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=4 && level4.gameObject.activeInHierarchy) {
         loadGame("level4");
 		JControlledCar.currentlevel = 4;
 	}
 	
-	 if (level5.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=5) {
+	 if (level5.GetScreenRect().Contains(position)&&PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=5 && level5.gameObject.activeInHierarchy) {
         loadGame("level5");
 		JControlledCar.currentlevel = 5;
 	}

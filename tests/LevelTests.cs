@@ -42,6 +42,8 @@ public class LevelTests
 		Scene.Click(Find("Rightarrow"));
 		Assert.False(level1.gameObject.activeSelf);
 		Assert.True(level4.gameObject.activeSelf);
+		Scene.Click(level1);
+		Assert.Equal("", Application.loadedLevelName);
 		Scene.Click(Find("Leftarrow"));
 		Assert.True(level1.gameObject.activeSelf);
 		Assert.False(level4.gameObject.activeSelf);
@@ -97,6 +99,15 @@ public class LevelTests
 		Host.Frame(0.1f);
 		Assert.False(multitouch1.accelG);
 		Assert.True(multitouch1.gearG);
+		Vector2 gear = Scene.Middle(pedals.Ggear);
+		Host.Touch(gear);
+		Host.Press(gear.x, gear.y);
+		Host.Frame(0.1f);
+		Assert.False(multitouch1.gearG);
+		Host.Release();
+		Host.Frame(0.1f);
+		Assert.False(multitouch1.gearG);
+		Host.Touch();
 
 		Vector2 brake = Scene.Middle(pedals.Gbrake);
 		Host.Press(brake.x, brake.y);
