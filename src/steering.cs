@@ -66,9 +66,8 @@ public class steering : MonoBehaviour
 			
 		}else if(Input.GetMouseButtonUp(0)) {
 			
-			float angls = 0.1f;
 			// Releasing snaps the wheel back almost to centre rather than easing it back.
-			angle = angls;
+			angle = 0.1f;
             
 			rotating = false;
 		}
