@@ -4,7 +4,7 @@ using UnityEngine;
 public class Onbtnclick : MonoBehaviour {
 
 	int nextlevel;
-	string btnn;
+	string buttonName;
 	void Start () {
 		nextlevel = JControlledCar.currentlevel;
 	}
@@ -13,19 +13,19 @@ public class Onbtnclick : MonoBehaviour {
 	/// responds about 0.2 s after the tap.
 	/// </summary>
 	void OnMouseDown(){
-		iTween.PunchScale(gameObject,iTween.Hash("x",0.5,"y",0.5,"time",0.2,"islocal",true,"oncomplete","OnMouseUpAsButtonkk","OnCompleteTarget",gameObject));
+		iTween.PunchScale(gameObject,iTween.Hash("x",0.5,"y",0.5,"time",0.2,"islocal",true,"oncomplete","OnPunchComplete","OnCompleteTarget",gameObject));
 		// The name is stored so the delayed callback knows which button was pressed.
-		btnn = gameObject.name;
+		buttonName = gameObject.name;
 	
 		
 	}
 	
 	
 	
-	void OnMouseUpAsButtonkk(){
+	void OnPunchComplete(){
 			
 			// Each case is keyed on the GameObject name; a name with no case does nothing.
-			switch(btnn){
+			switch(buttonName){
 			
 			case "Sharebtn":
 				IntegerMoreGames.Share();
