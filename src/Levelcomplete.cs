@@ -148,22 +148,22 @@ public class Levelcomplete : MonoBehaviour {
 		// All three stars are hidden almost at once so that only the earned ones fade back in. The
 		// FadeTo calls that follow start after a 0.6 second delay, which is later than this
 		// near-instant fade.
-		iTween.FadeTo(star1.gameObject,iTween.Hash("alpha",0,"time",.003,"delay",0));
-		iTween.FadeTo(star2.gameObject,iTween.Hash("alpha",0,"time",.003,"delay",0));
-		iTween.FadeTo(star3.gameObject,iTween.Hash("alpha",0,"time",.003,"delay",0));
+		iTween.FadeTo(star1,iTween.Hash("alpha",0,"time",.003,"delay",0));
+		iTween.FadeTo(star2,iTween.Hash("alpha",0,"time",.003,"delay",0));
+		iTween.FadeTo(star3,iTween.Hash("alpha",0,"time",.003,"delay",0));
 		// Exactly one of the draw flags is set by showRating. Stars fade in 0.3 seconds apart,
 		// from the first star to the third.
 		if(draw1Stars){
-			iTween.FadeTo(star1.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
+			iTween.FadeTo(star1,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
 		}
 		else if(draw2Stars){
-			iTween.FadeTo(star1.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
-			iTween.FadeTo(star2.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",.9,"easetype","easeOutQuint"));
+			iTween.FadeTo(star1,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
+			iTween.FadeTo(star2,iTween.Hash("alpha",1,"time",.3,"delay",.9,"easetype","easeOutQuint"));
 		}
 		else if(draw3Stars){
-			iTween.FadeTo(star1.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
-			iTween.FadeTo(star2.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",.9,"easetype","easeOutQuint"));
-			iTween.FadeTo(star3.gameObject,iTween.Hash("alpha",1,"time",.3,"delay",1.2,"easetype","easeOutQuint"));
+			iTween.FadeTo(star1,iTween.Hash("alpha",1,"time",.3,"delay",.6,"easetype","easeOutQuint"));
+			iTween.FadeTo(star2,iTween.Hash("alpha",1,"time",.3,"delay",.9,"easetype","easeOutQuint"));
+			iTween.FadeTo(star3,iTween.Hash("alpha",1,"time",.3,"delay",1.2,"easetype","easeOutQuint"));
 		}
 		// The best-time check runs after the rating, and its text fields are filled only for
 		// levels 1 to 12. Any other level number leaves both labels unchanged.

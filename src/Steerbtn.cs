@@ -31,35 +31,35 @@ public class Steerbtn : MonoBehaviour {
 	void Start(){
 		// The highlight stays hidden until a wheel is tapped, so no wheel looks chosen before a
 		// pick.
-		patch.gameObject.SetActive(false);
+		patch.SetActive(false);
 	}	
 
 	void rotateIn1(){
-		iTween.RotateTo(steer1.gameObject,iTween.Hash("x",0,"y",0,"z",90));
+		iTween.RotateTo(steer1,iTween.Hash("x",0,"y",0,"z",90));
 	}
 	void rotateOut1(){
-		iTween.RotateTo(steer1.gameObject,iTween.Hash("x",0,"y",0,"z",-90));
+		iTween.RotateTo(steer1,iTween.Hash("x",0,"y",0,"z",-90));
 	}
 	
 	void rotateIn2(){
-		iTween.RotateTo(steer2.gameObject,iTween.Hash("x",0,"y",0,"z",90));
+		iTween.RotateTo(steer2,iTween.Hash("x",0,"y",0,"z",90));
 	}
 	void rotateOut2(){
-		iTween.RotateTo(steer2.gameObject,iTween.Hash("x",0,"y",0,"z",-90));
+		iTween.RotateTo(steer2,iTween.Hash("x",0,"y",0,"z",-90));
 	}
 	
 	void rotateIn3(){
-		iTween.RotateTo(steer3.gameObject,iTween.Hash("x",0,"y",0,"z",90));
+		iTween.RotateTo(steer3,iTween.Hash("x",0,"y",0,"z",90));
 	}
 	void rotateOut3(){
-		iTween.RotateTo(steer3.gameObject,iTween.Hash("x",0,"y",0,"z",-90));
+		iTween.RotateTo(steer3,iTween.Hash("x",0,"y",0,"z",-90));
 	}
 	
 	void rotateIn4(){
-		iTween.RotateTo(steer4.gameObject,iTween.Hash("x",0,"y",0,"z",90));
+		iTween.RotateTo(steer4,iTween.Hash("x",0,"y",0,"z",90));
 	}
 	void rotateOut4(){
-		iTween.RotateTo(steer4.gameObject,iTween.Hash("x",0,"y",0,"z",-90));
+		iTween.RotateTo(steer4,iTween.Hash("x",0,"y",0,"z",-90));
 	}
 
 	
@@ -69,7 +69,7 @@ public class Steerbtn : MonoBehaviour {
 		if (gameObject.name=="steer1") 
 		{
 			SELECTEDSTEER = 1;
-			patch.gameObject.SetActive(true);
+			patch.SetActive(true);
 			// The four positions form a 2x2 grid: x about 3.7 or 6.6 picks the column, y 2.22 or
 			// -0.37 picks the row, and z is the same for all.
 			patch.transform.position = new Vector3(3.732554f,2.219355f,-0.3408355f);
@@ -84,7 +84,7 @@ public class Steerbtn : MonoBehaviour {
 		if (gameObject.name=="steer2") 
 		{
 			SELECTEDSTEER = 2;
-			patch.gameObject.SetActive(true);
+			patch.SetActive(true);
 			patch.transform.position = new Vector3(6.623794f,2.219355f,-0.3408355f);
 			Invoke("rotateIn2",0f);
 			Invoke("rotateOut2",0.2f);
@@ -94,7 +94,7 @@ public class Steerbtn : MonoBehaviour {
 		if (gameObject.name=="steer3") 
 		{
 			SELECTEDSTEER = 3;
-			patch.gameObject.SetActive(true);
+			patch.SetActive(true);
 			patch.transform.position = new Vector3(3.807655f,-0.3727344f,-0.3408355f);
 			Invoke("rotateIn3",0f);
 			Invoke("rotateOut3",0.2f);
@@ -105,7 +105,7 @@ public class Steerbtn : MonoBehaviour {
 		if (gameObject.name=="steer4") 
 		{
 			SELECTEDSTEER = 4;
-			patch.gameObject.SetActive(true);
+			patch.SetActive(true);
 			patch.transform.position = new Vector3(6.699459f,-0.3727344f,-0.3408355f);
 			Invoke("rotateIn4",0f);
 			Invoke("rotateOut4",0.2f);

@@ -23,8 +23,8 @@ public class newTryagainPage : MonoBehaviour {
 		// GameObject.Find looks up these exact object names. If one is missing from the scene, the
 		// .guiTexture access throws here.
 		newTryagainBtn = GameObject.Find("newTryagainBtn").guiTexture;
-		guiControl.buttoncalculations(newTryagainBtn.gameObject.guiTexture.pixelInset.width,
-		                              newTryagainBtn.gameObject.guiTexture.pixelInset.height,
+		guiControl.buttoncalculations(newTryagainBtn.pixelInset.width,
+		                              newTryagainBtn.pixelInset.height,
 		                              1280,
 		                              480);
 		
@@ -34,8 +34,8 @@ public class newTryagainPage : MonoBehaviour {
 		
 		
 		newTryagainHomeBtn = GameObject.Find("newTryagainHomeBtn").guiTexture;
-		guiControl.buttoncalculations(newTryagainHomeBtn.gameObject.guiTexture.pixelInset.width,
-		                              newTryagainHomeBtn.gameObject.guiTexture.pixelInset.height,
+		guiControl.buttoncalculations(newTryagainHomeBtn.pixelInset.width,
+		                              newTryagainHomeBtn.pixelInset.height,
 		                              1280,
 		                              480);
 		newTryagainHomeBtn.pixelInset = new Rect(0,0,Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
@@ -46,15 +46,15 @@ public class newTryagainPage : MonoBehaviour {
 		newTryagainblurBoard.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
 		newTryagainMGamesBtn = GameObject.Find("newTryagainMGamesBtn").guiTexture;
-		guiControl.buttoncalculations(newTryagainMGamesBtn.gameObject.guiTexture.pixelInset.width,
-		                              newTryagainMGamesBtn.gameObject.guiTexture.pixelInset.height,
+		guiControl.buttoncalculations(newTryagainMGamesBtn.pixelInset.width,
+		                              newTryagainMGamesBtn.pixelInset.height,
 		                              1280,
 		                              480);
 		newTryagainMGamesBtn.pixelInset = new Rect(0,0,Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
 		
 		newTryagainAgainBoard = GameObject.Find("newTryagainAgainBoard").guiTexture;
-		guiControl.buttoncalculations(newTryagainAgainBoard.gameObject.guiTexture.pixelInset.width,
-		                              newTryagainAgainBoard.gameObject.guiTexture.pixelInset.height,
+		guiControl.buttoncalculations(newTryagainAgainBoard.pixelInset.width,
+		                              newTryagainAgainBoard.pixelInset.height,
 		                              1280,
 		                              480);
 		newTryagainAgainBoard.pixelInset = new Rect(0,0,Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);

@@ -53,72 +53,72 @@ public class world1 : MonoBehaviour {
 		// Each scaled button reads its own current pixelInset size first, then overwrites it.
 		// buttoncalculations writes shared fields that the next line reads, so the pair must stay
 		// together in this order for every button.
-		buttoncalculations(levelsBoard.gameObject.guiTexture.pixelInset.width,levelsBoard.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(levelsBoard.pixelInset.width,levelsBoard.pixelInset.height,1280,480);
 		 // The height divisor comes from zval and uses Screen.width rather than Screen.height, so
 		 // the button keeps its aspect ratio on any screen shape.
 		 levelsBoard.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		 lvlcomtext = GameObject.Find("lvltext").guiTexture;
-		buttoncalculations(lvlcomtext.gameObject.guiTexture.pixelInset.width,lvlcomtext.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(lvlcomtext.pixelInset.width,lvlcomtext.pixelInset.height,1280,480);
 		lvlcomtext.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		mgames = GameObject.Find("mgames").guiTexture;
-		buttoncalculations(mgames.gameObject.guiTexture.pixelInset.width,mgames.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(mgames.pixelInset.width,mgames.pixelInset.height,1280,480);
 		mgames.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		level1 = GameObject.Find("level1").guiTexture;
-		buttoncalculations(level1.gameObject.guiTexture.pixelInset.width,level1.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level1.pixelInset.width,level1.pixelInset.height,1280,480);
 		level1.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		level2 = GameObject.Find("level2").guiTexture;
-		buttoncalculations(level2.gameObject.guiTexture.pixelInset.width,level2.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level2.pixelInset.width,level2.pixelInset.height,1280,480);
 		level2.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		level3 = GameObject.Find("level3").guiTexture;
-		buttoncalculations(level3.gameObject.guiTexture.pixelInset.width,level3.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level3.pixelInset.width,level3.pixelInset.height,1280,480);
 		level3.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level4 = GameObject.Find("level4").guiTexture;
-		buttoncalculations(level4.gameObject.guiTexture.pixelInset.width,level4.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level4.pixelInset.width,level4.pixelInset.height,1280,480);
 		level4.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		level5 = GameObject.Find("level5").guiTexture;
-		buttoncalculations(level5.gameObject.guiTexture.pixelInset.width,level5.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level5.pixelInset.width,level5.pixelInset.height,1280,480);
 		level5.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		
 		level6 = GameObject.Find("level6").guiTexture;
-		buttoncalculations(level6.gameObject.guiTexture.pixelInset.width,level6.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level6.pixelInset.width,level6.pixelInset.height,1280,480);
 		level6.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level7 = GameObject.Find("level7").guiTexture;
-		buttoncalculations(level7.gameObject.guiTexture.pixelInset.width,level7.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level7.pixelInset.width,level7.pixelInset.height,1280,480);
 		level7.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level8 = GameObject.Find("level8").guiTexture;
-		buttoncalculations(level8.gameObject.guiTexture.pixelInset.width,level8.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level8.pixelInset.width,level8.pixelInset.height,1280,480);
 		level8.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level9 = GameObject.Find("level9").guiTexture;
-		buttoncalculations(level9.gameObject.guiTexture.pixelInset.width,level9.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level9.pixelInset.width,level9.pixelInset.height,1280,480);
 		level9.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level10 = GameObject.Find("level10").guiTexture;
-		buttoncalculations(level10.gameObject.guiTexture.pixelInset.width,level10.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level10.pixelInset.width,level10.pixelInset.height,1280,480);
 		level10.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level11 = GameObject.Find("level11").guiTexture;
-		buttoncalculations(level11.gameObject.guiTexture.pixelInset.width,level11.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level11.pixelInset.width,level11.pixelInset.height,1280,480);
 		level11.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		level12 = GameObject.Find("level12").guiTexture;
-		buttoncalculations(level12.gameObject.guiTexture.pixelInset.width,level12.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(level12.pixelInset.width,level12.pixelInset.height,1280,480);
 		level12.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		
 		background = GameObject.Find("BG").guiTexture;
@@ -501,38 +501,38 @@ public class world1 : MonoBehaviour {
 		// and 3 only.
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=2 && lock2.gameObject.activeInHierarchy)
 		{
-			level2.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;
+			level2.texture = Resources.Load("levelUnlocked2") as Texture2D;
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=3 && lock3.gameObject.activeInHierarchy)
 		{
-			level3.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;
+			level3.texture = Resources.Load("levelUnlocked2") as Texture2D;
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=4 && lock4.gameObject.activeInHierarchy)
 		{
-			level4.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;		
+			level4.texture = Resources.Load("levelUnlocked2") as Texture2D;		
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=5 && lock5.gameObject.activeInHierarchy)
 		{
-			level5.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level5.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=6 && lock6.gameObject.activeInHierarchy)
 		{
-			level6.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level6.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=7 && lock7.gameObject.activeInHierarchy)
 		{
-			level7.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level7.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=8 && lock8.gameObject.activeInHierarchy)
 		{
-			level8.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;		
+			level8.texture = Resources.Load("levelUnlocked2") as Texture2D;		
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=9 && lock9.gameObject.activeInHierarchy)
 		{
-			level9.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;		
+			level9.texture = Resources.Load("levelUnlocked2") as Texture2D;		
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=10 && lock10.gameObject.activeInHierarchy)
 		{
-			level10.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level10.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=11 && lock11.gameObject.activeInHierarchy)
 		{
-			level11.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level11.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 			print("............tester kept1................");
 		}if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=12 && lock12.gameObject.activeInHierarchy)
 		{
-			level12.guiTexture.texture = Resources.Load("levelUnlocked2") as Texture2D;	
+			level12.texture = Resources.Load("levelUnlocked2") as Texture2D;	
 			print("............tester kept2................");
 		}
 			 
