@@ -101,7 +101,7 @@ public class newTryagainPage : MonoBehaviour {
 			{
 				AudioListener.volume=0;
 			}
-			JControlledCar.mee.tryAgainBg.gameObject.SetActive(false);
+			JControlledCar.mee.tryAgainBg.SetActive(false);
 		}
 
 	}
@@ -125,7 +125,7 @@ public class newTryagainPage : MonoBehaviour {
 		{
 			AudioListener.volume=0;
 		}
-		JControlledCar.mee.tryAgainBg.gameObject.SetActive(false);
+		JControlledCar.mee.tryAgainBg.SetActive(false);
 		JControlledCar.isTryagainShowing = false;
 	}
 }
